@@ -19,9 +19,9 @@ namespace RstHsaMwRpcClient
                     return RstAccessRights.rstAccessReadWrite;
                 case RstHsaMwRpcClientClr.RstAccessRights.rstAccessReadOnly:
                     return RstAccessRights.rstAccessReadOnly;
-                // Any value not listed above falls through to admin rights rather than throwing.
+                // Any value not listed above falls through to read-only rights rather than throwing.
                 default:
-                    return RstAccessRights.rstAccessAdmin;
+                    return RstAccessRights.rstAccessReadOnly;
             }
         }
 

@@ -68,7 +68,7 @@ namespace RstHsaMwRpcClientTests
         [InlineData(NativeRights.rstAccessAdmin, RstAccessRights.rstAccessAdmin)]
         [InlineData(NativeRights.rstAccessReadWrite, RstAccessRights.rstAccessReadWrite)]
         [InlineData(NativeRights.rstAccessReadOnly, RstAccessRights.rstAccessReadOnly)]
-        [InlineData((NativeRights)99, RstAccessRights.rstAccessAdmin)]
+        [InlineData((NativeRights)99, RstAccessRights.rstAccessReadOnly)]
         public void GetInfoMapsAccessRights(NativeRights native, RstAccessRights mapped)
         {
             Info = new Native.RstServerInfo { Access = native };
